@@ -86,6 +86,7 @@ public class GarageScene {
 					TweenPosition menu = part.gameObject.AddComponent<TweenPosition>();
 					menu.from = new Vector3(-400, 0, 0);
 					menu.to = new Vector3(0, 0, 0);
+					menu.enabled = false;
 					part.position = menu.from;
 				}
 				part.gameObject.SetActive(i == 0);
