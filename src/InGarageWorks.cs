@@ -48,7 +48,7 @@ public class InGarageWorks : MonoBehaviour {
 	/// </summary>
 	void Start () {
 
-		// Both tags must exist in the scene. FindWithTag returns null for a missing tag, so
+		// All three tags must exist in the scene. FindWithTag returns null for a missing tag, so
 		// reading .transform on it would throw here.
 		gpuic = GameObject.FindWithTag("GameController").transform;
 		gpc = GameObject.FindWithTag("GameController2").transform;
