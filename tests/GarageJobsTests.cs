@@ -10,8 +10,8 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// One test a job of shared/JOBS.md, on all five vehicles, through the example's garage scene;
-/// then the rules and mistakes the jobs rest on.
+/// A test for Start and one a handler group, on all five vehicles, through the example's garage
+/// scene; then the rules and mistakes the handlers rest on.
 /// </summary>
 public class GarageJobsTests {
 
